@@ -39,7 +39,7 @@ namespace LORVAVIA.Tests
         }
 
         /// <summary>Runs SQL with its values bound to the ? marks in order.</summary>
-        protected static void Exec(string file, string sql, params object[] values)
+        protected static void ExecIn(string file, string sql, params object[] values)
         {
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
             {
@@ -54,7 +54,7 @@ namespace LORVAVIA.Tests
 
         protected void Exec(string sql, params object[] values)
         {
-            Exec(DatabaseFile, sql, values);
+            ExecIn(DatabaseFile, sql, values);
         }
 
         protected static ComboBox NewCombo()
