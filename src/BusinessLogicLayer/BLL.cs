@@ -1448,7 +1448,7 @@ namespace BusinessLogicLayer
             bool Success = false;
             string str_Query = "select * from tblMstSRIRegistration where RegId=" + RegId + "";
             DataTable dt = ObjDAL.ExecuteDataTable1(str_Query);
-            if (dt.Rows.Count == 0)
+            if (dt.Rows.Count > 0)
                 Success = true;
             return Success;
         }
