@@ -485,34 +485,34 @@ namespace BusinessLogicLayer
             DataTable dt;
             if (flag == 14)
             {
-                str = "select SubActivity1 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and '" + day + "'";
+                str = "select SubActivity1 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and " + day + "";
 
             }
             if (flag == 16)
             {
-                str = "select SubActivity2 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and '" + day + "'";
+                str = "select SubActivity2 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and " + day + "";
 
             }
             if (flag == 17)
             {
 
-                str = "select SubActivity3 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and '" + day + "'";
+                str = "select SubActivity3 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and " + day + "";
 
             }
             if (flag == 4)
             {
 
-                str = "select SubActivity4 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and '" + day + "'";
+                str = "select SubActivity4 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and " + day + "";
 
             }
             if (flag == 8)
             {
-                str = "select SubActivity5 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and '" + day + "'";
+                str = "select SubActivity5 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and " + day + "";
 
             }
             if (flag == 9)
             {
-                str = "select SubActivity6 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and '" + day + "'";
+                str = "select SubActivity6 from tblmstAKMactivities where Districtcode='" + dist + "'and Blockcode='" + block + "' and ClusterCode='" + cluster + "' and Month='" + month + "'  and Year='" + year + "' and Villagecode='" + village + "' AND GroupCode='" + GroupCode + "' and AkmCode=" + AKM_Code + " and Membercode=" + MemCode + " and Season_Code=" + Season_Code + " and Crop_Code=" + Crop_Code + " and " + day + "";
 
             }
 
