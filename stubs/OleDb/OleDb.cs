@@ -126,7 +126,7 @@ namespace System.Data.OleDb
 
         private Type ConstantType(string columnName)
         {
-            Match constant = Regex.Match(commandText, @"('[^']*'|\d+(\.\d+)?)\s+as\s+\[?" + Regex.Escape(columnName) + @"\b", RegexOptions.IgnoreCase);
+            Match constant = Regex.Match(commandText, @"('[^']*'|(?<![\w.])\d+(\.\d+)?)\s+as\s+\[?" + Regex.Escape(columnName) + @"\b", RegexOptions.IgnoreCase);
             if (!constant.Success)
                 return typeof(object);
             if (constant.Groups[1].Value.StartsWith("'"))
