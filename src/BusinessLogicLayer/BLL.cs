@@ -801,11 +801,12 @@ namespace BusinessLogicLayer
             if (PanchayatCode != "" && PanchayatCode.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.ClusterCode='" + PanchayatCode + "'";
             if (AKMCode != "" && AKMCode.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.AKM_ID=" + AKMCode;
             if (MemberName != "" && MemberName.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.GroupMembers LIKE '%" + MemberName.Replace("'", "''") + "%'";
-            if (RegistrationID != "" && RegistrationID.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.RegID IN (" + RegistrationID + ") ";
+            object[] regIds = RegistrationID.Length > 0 ? Array.ConvertAll(RegistrationID.Split(','), id => (object)int.Parse(id)) : new object[0];
+            if (RegistrationID != "" && RegistrationID.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.RegID IN (" + string.Join(",", Enumerable.Repeat("?", regIds.Length)) + ") ";
 
 
             string str_Query = "Select tblMstSRIRegistration.RegID,tblMstDistrict.DistrictName as District,tblMstBlock.BlockName as Block,tblMstCluster.ClusterName as Panchayat,tblMstVillage.VillageName as Village ,tblMstSRIRegistration.AKM_MemCode as MemberID,tblMstSRIRegistration.GroupMembers as MemberName,tblMstSRIRegistration.GroupName FROM  ( ((( tblMstSRIRegistration INNER JOIN tblMstDistrict ON tblMstSRIRegistration.DistrictCode=tblMstDistrict.DistrictCode) INNER JOIN tblMstBlock ON tblMstSRIRegistration.BlockCode=tblMstBlock.BlockCode) INNER JOIN tblMstCluster ON  tblMstSRIRegistration.ClusterCode=tblMstCluster.ClusterCode) INNER JOIN tblMstVillage ON tblMstSRIRegistration.VillageCode=tblMstVillage.VillageCode)  " + str_Condition + " ORDER BY  tblMstSRIRegistration.RegID";
-            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query);
+            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query, regIds);
             return dt;
         }
 
@@ -1437,7 +1438,8 @@ namespace BusinessLogicLayer
             if (AKMCode != "" && AKMCode.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.AKM_ID=" + AKMCode;
             if (Year != "" && Year.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.Year='" + Year + "'";
             if (MemberName != "" && MemberName.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.GroupMembers LIKE '%" + MemberName.Replace("'", "''") + "%'";
-            if (RegistrationID != "" && RegistrationID.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.RegID IN (" + RegistrationID + ") ";
+            object[] regIds = RegistrationID.Length > 0 ? Array.ConvertAll(RegistrationID.Split(','), id => (object)int.Parse(id)) : new object[0];
+            if (RegistrationID != "" && RegistrationID.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.RegID IN (" + string.Join(",", Enumerable.Repeat("?", regIds.Length)) + ") ";
             string str_Query = "SELECT tblMstSRIRegistration.RegID, tblMstDistrict.DistrictName AS District, tblMstBlock.BlockName AS Block, tblMstCluster.ClusterName AS Panchayat, tblMstVillage.VillageName AS Village, tblMstTrans_SRIRegistration.YearNo AS YearNo, tblMstSRIRegistration.AKM_MemCode AS MemberID, tblMstSRIRegistration.GroupMembers AS MemberName, tblMstSRIRegistration.GroupName, tblMstSRIRegistration.FatherName, tblMstTrans_SRIRegistration.Crop_Area, tblMstCrop.Crop_Code,tblMstCrop.Crop_Name,tblMstTrans_SRIRegistration.Crop_Type,tblMstTrans_SRIRegistration.RegistationFee,tblMstTrans_SRIRegistration.Meeting_Number,tblMstTrans_SRIRegistration.Meeting_Date FROM (((((tblMstSRIRegistration INNER JOIN tblMstDistrict ON tblMstSRIRegistration.DistrictCode = tblMstDistrict.DistrictCode) INNER JOIN tblMstBlock ON tblMstSRIRegistration.BlockCode = tblMstBlock.BlockCode) INNER JOIN tblMstCluster ON tblMstSRIRegistration.ClusterCode = tblMstCluster.ClusterCode) INNER JOIN tblMstVillage ON tblMstSRIRegistration.VillageCode = tblMstVillage.VillageCode) INNER JOIN tblMstTrans_SRIRegistration ON tblMstSRIRegistration.RegID = tblMstTrans_SRIRegistration.RegID) INNER JOIN tblMstCrop ON tblMstTrans_SRIRegistration.Crop_Code = tblMstCrop.Crop_Code " + str_Condition + "  ORDER BY tblMstSRIRegistration.GroupMembers, tblMstBlock.BlockName, tblMstCluster.ClusterName, tblMstVillage.VillageName, tblMstSRIRegistration.year";
             DataTable dt = ObjDAL.ExecuteDataTable1(str_Query);
             return dt;
@@ -1447,7 +1449,7 @@ namespace BusinessLogicLayer
         {
             bool Success = false;
             string str_Query = "select * from tblMstSRIRegistration where RegId=" + RegId + "";
-            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query);
+            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query, regIds);
             if (dt.Rows.Count > 0)
                 Success = true;
             return Success;

@@ -22,9 +22,10 @@ namespace DataAccessLayer
             return Fill(query, GetTransactionDBConnectionString());
         }
 
-        public DataTable ExecuteDataTable1(string query)
+        /// <summary>Runs <paramref name="query"/> with <paramref name="values"/> bound to its `?` marks, in order.</summary>
+        public DataTable ExecuteDataTable1(string query, params object[] values)
         {
-            return Fill(query, GetTransactionDBConnectionString());
+            return Fill(query, GetTransactionDBConnectionString(), values);
         }
 
         public DataTable GetResultFromSqlQur(string query)
@@ -69,12 +70,14 @@ namespace DataAccessLayer
             return builder.ConnectionString;
         }
 
-        private static DataTable Fill(string query, string connectionString)
+        private static DataTable Fill(string query, string connectionString, params object[] values)
         {
             using (OleDbConnection conn = new OleDbConnection(connectionString))
             {
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand(query, conn);
+                foreach (object value in values)
+                    cmd.Parameters.AddWithValue("?", value);
                 DataTable dt = new DataTable();
                 using (IDataReader reader = cmd.ExecuteReader())
                 {
