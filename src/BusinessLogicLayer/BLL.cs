@@ -937,13 +937,13 @@ namespace BusinessLogicLayer
 
         public int InserUpdateGoat_ActivityInfo(string Ins_distID, string Ins_blockID, string Ins_clustID, string Ins_villageID, int APSCode, int APS_Month, int APS_Year, int Group_M_code, int APS_MemCode, int Tikakaran, int Diverming, int Ilaaz, int Herbal_Ilaaz, int Goat_Insurance, int Badhyakaran, int Bakri_khaad_Banana, int Goat_feeding, int Memna_Nursery, int Hara_Chara_Ugana, int Selling_Goats, int Bookeepeing, int GoatClubPathshala, int PasuSwasth_Camp, int Pani_Naad, int Hara_Chara_Stand, int Charhi, int Bakri_Ghar, int batak_gAddWithValuea, DateTime Ins_CreatedOn, string Createdby, int Goat_Insurance_Claim, int Tikakaran_bird, bool IsActiveStatus, int ET, int PPR, int Lasota, int Memna_No)
         {
+            System.Data.OleDb.OleDbConnection Conn = null;
             try
             {
                 int Success = 0;
                 string Query = "SELECT ID FROM tblmstGoatActivities where  APSCode=" + APSCode + " and APS_Month=" + APS_Month + " and APS_Year=" + APS_Year + "  and APS_MemCode=" + APS_MemCode + "";
                 DataTable dt = ObjDAL.ExecuteDataTable(Query);
 
-                System.Data.OleDb.OleDbConnection Conn;
                 System.Data.OleDb.OleDbCommand cmd;
                 if (dt.Rows.Count == 1)
                 {
@@ -1048,6 +1048,11 @@ namespace BusinessLogicLayer
             catch (Exception ex)
             {
                 throw new Exception(ex.Message + ex.StackTrace);
+            }
+            finally
+            {
+                if (Conn != null)
+                    Conn.Close();
             }
         }
 
@@ -1441,7 +1446,7 @@ namespace BusinessLogicLayer
             object[] regIds = RegistrationID.Length > 0 ? Array.ConvertAll(RegistrationID.Split(','), id => (object)int.Parse(id)) : new object[0];
             if (RegistrationID != "" && RegistrationID.Length > 0) str_Condition = str_Condition + " AND tblMstSRIRegistration.RegID IN (" + string.Join(",", Enumerable.Repeat("?", regIds.Length)) + ") ";
             string str_Query = "SELECT tblMstSRIRegistration.RegID, tblMstDistrict.DistrictName AS District, tblMstBlock.BlockName AS Block, tblMstCluster.ClusterName AS Panchayat, tblMstVillage.VillageName AS Village, tblMstTrans_SRIRegistration.YearNo AS YearNo, tblMstSRIRegistration.AKM_MemCode AS MemberID, tblMstSRIRegistration.GroupMembers AS MemberName, tblMstSRIRegistration.GroupName, tblMstSRIRegistration.FatherName, tblMstTrans_SRIRegistration.Crop_Area, tblMstCrop.Crop_Code,tblMstCrop.Crop_Name,tblMstTrans_SRIRegistration.Crop_Type,tblMstTrans_SRIRegistration.RegistationFee,tblMstTrans_SRIRegistration.Meeting_Number,tblMstTrans_SRIRegistration.Meeting_Date FROM (((((tblMstSRIRegistration INNER JOIN tblMstDistrict ON tblMstSRIRegistration.DistrictCode = tblMstDistrict.DistrictCode) INNER JOIN tblMstBlock ON tblMstSRIRegistration.BlockCode = tblMstBlock.BlockCode) INNER JOIN tblMstCluster ON tblMstSRIRegistration.ClusterCode = tblMstCluster.ClusterCode) INNER JOIN tblMstVillage ON tblMstSRIRegistration.VillageCode = tblMstVillage.VillageCode) INNER JOIN tblMstTrans_SRIRegistration ON tblMstSRIRegistration.RegID = tblMstTrans_SRIRegistration.RegID) INNER JOIN tblMstCrop ON tblMstTrans_SRIRegistration.Crop_Code = tblMstCrop.Crop_Code " + str_Condition + "  ORDER BY tblMstSRIRegistration.GroupMembers, tblMstBlock.BlockName, tblMstCluster.ClusterName, tblMstVillage.VillageName, tblMstSRIRegistration.year";
-            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query);
+            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query, regIds);
             return dt;
         }
 
@@ -1449,7 +1454,7 @@ namespace BusinessLogicLayer
         {
             bool Success = false;
             string str_Query = "select * from tblMstSRIRegistration where RegId=" + RegId + "";
-            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query, regIds);
+            DataTable dt = ObjDAL.ExecuteDataTable1(str_Query);
             if (dt.Rows.Count > 0)
                 Success = true;
             return Success;
