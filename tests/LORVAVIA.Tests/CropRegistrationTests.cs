@@ -40,6 +40,7 @@ namespace LORVAVIA.Tests
             Assert.Equal(new[] { "Anita Devi" }, Column(Bll.GetRegisteredFarmer("", "", "", "", "2025", "", ""), "MemberName"));
             Assert.Equal(new[] { "Anita Devi" }, Column(Bll.GetRegisteredFarmer("", "", "", "", "", "nita D", ""), "MemberName"));
             Assert.Equal(new[] { "Sunita" }, Column(Bll.GetRegisteredFarmer("", "", "", "", "", "", "900"), "MemberName"));
+            Assert.Equal(new[] { "Anita Devi", "Sunita" }, Column(Bll.GetRegisteredFarmer("", "", "", "", "", "", "900, 901"), "MemberName"));
             Assert.Empty(Bll.GetRegisteredFarmer("", "", "", "", "", "O'Brien", "").Rows);
 
             DataTable screening = Bll.GetRegisteredFarmer("", "", "", "", "", "");
