@@ -935,7 +935,7 @@ namespace BusinessLogicLayer
             return dt;
         }
 
-        public int InserUpdateGoat_ActivityInfo(string Ins_distID, string Ins_blockID, string Ins_clustID, string Ins_villageID, int APSCode, int APS_Month, int APS_Year, int Group_M_code, int APS_MemCode, int Tikakaran, int Diverming, int Ilaaz, int Herbal_Ilaaz, int Goat_Insurance, int Badhyakaran, int Bakri_khaad_Banana, int Goat_feeding, int Memna_Nursery, int Hara_Chara_Ugana, int Selling_Goats, int Bookeepeing, int GoatClubPathshala, int PasuSwasth_Camp, int Pani_Naad, int Hara_Chara_Stand, int Charhi, int Bakri_Ghar, int batak_gAddWithValuea, DateTime Ins_CreatedOn, string Createdby, int Goat_Insurance_Claim, int Tikakaran_bird, bool IsActiveStatus, int ET, int PPR, int Lasota, int Memna_No)
+        public int InserUpdateGoat_ActivityInfo(string Ins_distID, string Ins_blockID, string Ins_clustID, string Ins_villageID, int APSCode, int APS_Month, int APS_Year, int Group_M_code, int APS_MemCode, int Tikakaran, int Diverming, int Ilaaz, int Herbal_Ilaaz, int Goat_Insurance, int Badhyakaran, int Bakri_khaad_Banana, int Goat_feeding, int Memna_Nursery, int Hara_Chara_Ugana, int Selling_Goats, int Bookeepeing, int GoatClubPathshala, int PasuSwasth_Camp, int Pani_Naad, int Hara_Chara_Stand, int Charhi, int Bakri_Ghar, int batak_gadda, DateTime Ins_CreatedOn, string Createdby, int Goat_Insurance_Claim, int Tikakaran_bird, bool IsActiveStatus, int ET, int PPR, int Lasota, int Memna_No)
         {
             System.Data.OleDb.OleDbConnection Conn = null;
             try
@@ -980,7 +980,7 @@ namespace BusinessLogicLayer
                     cmd.Parameters.AddWithValue("@Hara_Chara_Stand", Hara_Chara_Stand);
                     cmd.Parameters.AddWithValue("@Charhi", Charhi);
                     cmd.Parameters.AddWithValue("@Bakri_Ghar", Bakri_Ghar);
-                    cmd.Parameters.AddWithValue("@batak_gadda", batak_gAddWithValuea);
+                    cmd.Parameters.AddWithValue("@batak_gadda", batak_gadda);
                     cmd.Parameters.AddWithValue("@Goat_Insurance_Claim", Goat_Insurance_Claim);
                     cmd.Parameters.AddWithValue("@Tikakaran_bird", Tikakaran_bird);
                     cmd.Parameters.AddWithValue("@IsActiveStatus", IsActiveStatus);
@@ -1030,7 +1030,7 @@ namespace BusinessLogicLayer
                     cmd.Parameters.AddWithValue("@Hara_Chara_Stand", Hara_Chara_Stand);
                     cmd.Parameters.AddWithValue("@Charhi", Charhi);
                     cmd.Parameters.AddWithValue("@Bakri_Ghar", Bakri_Ghar);
-                    cmd.Parameters.AddWithValue("@batak_gadda", batak_gAddWithValuea);
+                    cmd.Parameters.AddWithValue("@batak_gadda", batak_gadda);
                     cmd.Parameters.AddWithValue("@CreatedOn", System.DateTime.Now.ToString("dd-MMM-yyyy"));
                     cmd.Parameters.AddWithValue("@CreatedBy", "admin");
                     cmd.Parameters.AddWithValue("@Goat_Insurance_Claim", Goat_Insurance_Claim);
