@@ -85,8 +85,7 @@ namespace BusinessLogicLayer
 
         public DataTable getNewData_Import(string str)
         {
-            DataTable newDT = new System.Data.DataTable();
-            newDT = ObjDAL.ExecuteDataTable(str);
+            DataTable newDT = ObjDAL.ExecuteDataTable(str);
             return newDT;
         }
 
@@ -106,7 +105,7 @@ namespace BusinessLogicLayer
         {
             int startyear;
             int endyear;
-            startyear = System.Convert.ToInt32(DateTime.Now.Year.ToString());
+            startyear = DateTime.Now.Year;
             UserDefine_ddlYear.Items.Clear();
             for (endyear = startyear; endyear >= 2012; endyear--)
             {
@@ -1068,7 +1067,7 @@ namespace BusinessLogicLayer
             if (Monthcode == 1)
             {
                 month = 12;
-                Wyearc = (Convert.ToInt32(Yearcode) - 1);
+                Wyearc = Yearcode - 1;
             }
             else
             {
@@ -1086,7 +1085,7 @@ namespace BusinessLogicLayer
             if (Monthcode == 1)
             {
                 month = 12;
-                Wyearc = (Convert.ToInt32(Yearcode) - 1);
+                Wyearc = Yearcode - 1;
             }
             else
             {
@@ -1123,7 +1122,7 @@ namespace BusinessLogicLayer
             if (Monthcode == 1)
             {
                 month = 12;
-                Wyearc = (Convert.ToInt32(Yearcode) - 1);
+                Wyearc = Yearcode - 1;
             }
             else
             {

@@ -111,7 +111,7 @@ namespace LORVAVIA
                 successfully = ObjDAL.ExecuteNonQuery(query);
                 return successfully;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return -1;
@@ -121,14 +121,13 @@ namespace LORVAVIA
 
         public DataTable binddata(string dist, string block, string panch, string vill, int groupcode, int memcode)
         {
-            DataTable dt = new DataTable();
             str = "select DistrictCode,BlockCode,ClusterCode,VillageCode,GroupCode,MemberCode,AKM_ID,AKM_MemCode,APSCode,GroupName,SHGCode,GroupMembers,FatherName,CastCategory,Wellbeing,BPL,Education,No_Adult,No_Child,Advace_farmer,House_Type,FarmerBusiness,Migration,Ploat,Irrigation_Well,Irrigation_Tublwell,Irrigation_Pond,Irrigation_River,Irrigation_other,Irrigation_Oth_Name,Pro_well,Pro_tublwell,Pro_tv,Pro_motercycil,Pro_tracter,Pro_fize,Pro_fan,Pro_pump,Pro_Machin,Pro_othMachin,Buffalo,Cow,Oxe,Sheep,Goat,Animal_Pig_Others,Upperland,Midland,lowerland,irrigated,unirrigated,Crp_Name,Batedari,CreatedBy,CreatedOn,[Year],[Status],HEN,DUCK,GroupNameHindi,GroupMemberNameHindi,Bull,He_Goat,Cock,Mamana,Mango_No,Mango_Kg,katahal_No,katahal_Kg,Palash_No,Palash_Kg,ber_No,ber_Kg,Kusum_No,Kusum_Kg,Mahua_No,Mahua_Kg,Saal_No,Saal_Kg,Arjun_No,Arjun_Kg,Imaali_No,Imaali_Kg,Paddy_Area,Paddy_Prod,Arahar_Area,Arahar_Prod,Veg_No,Veg_Prod,VegOth_No,VegOth_Prod,Agri,Labour,Forest,Livestock,Job, (iif(Upperland is null,0,Upperland)+iif(Midland is null,0,Midland) + iif(lowerland is null,0,lowerland)) as TotalLand from (" +
                 "select DistrictCode,BlockCode,ClusterCode,VillageCode,GroupCode,MemberCode,AKM_ID,AKM_MemCode,APSCode,GroupName,SHGCode,GroupMembers,FatherName,CastCategory,Wellbeing,BPL,Education,No_Adult,No_Child,Advace_farmer,House_Type,FarmerBusiness,Migration,Ploat,Irrigation_Well,Irrigation_Tublwell,Irrigation_Pond,Irrigation_River,Irrigation_other,Irrigation_Oth_Name,Pro_well,Pro_tublwell,Pro_tv,Pro_motercycil,Pro_tracter,Pro_fize,Pro_fan,Pro_pump,Pro_Machin,Pro_othMachin,Buffalo,Cow,Oxe,Sheep,Goat,Animal_Pig_Others,Upperland,Midland,lowerland,irrigated,unirrigated,Crp_Name,Batedari,CreatedBy,CreatedOn,[Year],[Status],HEN,DUCK,GroupNameHindi,GroupMemberNameHindi,Bull,He_Goat,Cock,Mamana,Mango_No,Mango_Kg,katahal_No,katahal_Kg,Palash_No,Palash_Kg,ber_No,ber_Kg,Kusum_No,Kusum_Kg,Mahua_No,Mahua_Kg,Saal_No,Saal_Kg,Arjun_No,Arjun_Kg,Imaali_No,Imaali_Kg,Paddy_Area,Paddy_Prod,Arahar_Area,Arahar_Prod,Veg_No,Veg_Prod,VegOth_No,VegOth_Prod,Agri,Labour,Forest,Livestock,Job, (iif(Upperland is null,0,Upperland)+iif(Midland is null,0,Midland) + iif(lowerland is null,0,lowerland)) as TotalLand from tblMstSRIRegistrationTemp " +
                 " union " +
                 "select DistrictCode,BlockCode,ClusterCode,VillageCode,GroupCode,MemberCode,AKM_ID,AKM_MemCode,APSCode,GroupName,SHGCode,GroupMembers,FatherName,CastCategory,Wellbeing,BPL,Education,No_Adult,No_Child,Advace_farmer,House_Type,FarmerBusiness,Migration,Ploat,Irrigation_Well,Irrigation_Tublwell,Irrigation_Pond,Irrigation_River,Irrigation_other,Irrigation_Oth_Name,Pro_well,Pro_tublwell,Pro_tv,Pro_motercycil,Pro_tracter,Pro_fize,Pro_fan,Pro_pump,Pro_Machin,Pro_othMachin,Buffalo,Cow,Oxe,Sheep,Goat,Animal_Pig_Others,Upperland,Midland,lowerland,irrigated,unirrigated,Crp_Name,Batedari,CreatedBy,CreatedOn,[Year],[Status],HEN,DUCK,GroupNameHindi,GroupMemberNameHindi,Bull,He_Goat,Cock,Mamana,Mango_No,Mango_Kg,katahal_No,katahal_Kg,Palash_No,Palash_Kg,ber_No,ber_Kg,Kusum_No,Kusum_Kg,Mahua_No,Mahua_Kg,Saal_No,Saal_Kg,Arjun_No,Arjun_Kg,Imaali_No,Imaali_Kg,Paddy_Area,Paddy_Prod,Arahar_Area,Arahar_Prod,Veg_No,Veg_Prod,VegOth_No,VegOth_Prod,Agri,Labour,Forest,Livestock,Job, (iif(Upperland is null,0,Upperland)+iif(Midland is null,0,Midland) + iif(lowerland is null,0,lowerland)) as TotalLand from tblMstSRIRegistration " +
 
                 ") as SRI where DistrictCode='" + Esc(dist) + "'and BlockCode='" + Esc(block) + "' and ClusterCode='" + Esc(panch) + "' and VillageCode='" + Esc(vill) + "' and GroupCode=" + groupcode + " and MemberCode=" + memcode + "";
-            dt = ObjDAL.ExecuteDataTable(str);
+            DataTable dt = ObjDAL.ExecuteDataTable(str);
             return dt;
         }
 
@@ -145,7 +144,7 @@ namespace LORVAVIA
                     e.Handled = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
 
@@ -177,7 +176,7 @@ namespace LORVAVIA
                     e.Handled = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
         public int UpdateSRIData(string dist, string block, string panch, string vill, int groupcode, int memcode)
@@ -211,7 +210,7 @@ namespace LORVAVIA
                 successfully = ObjDAL.ExecuteNonQuery(query);
                 return successfully;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 return -1;
