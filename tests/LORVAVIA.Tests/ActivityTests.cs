@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J6: AKM activities and sub-activities.
+    // AKM activities and sub-activities.
     public class ActivityTests : DatabaseTest
     {
         private delegate int Save(string dist, string block, string cluster, string village, string GroupCode, string AKM_Code, string MemCode, string Season_Code, string Crop_Code, string month, string year, string b, string a);

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J4: register crops for a registered farmer and find farmers.
+    // Register crops for a registered farmer and find farmers.
     public class CropRegistrationTests : DatabaseTest
     {
         public CropRegistrationTests()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J10: export for upload and take back registration numbers; J11: another database file and given SQL.
+    // Export for upload and take back registration numbers; another database file and given SQL.
     public class ExportAndQueryTests : DatabaseTest
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J7: APS goat activities.
+    // APS goat activities.
     public class GoatActivityTests : DatabaseTest
     {
         public GoatActivityTests()

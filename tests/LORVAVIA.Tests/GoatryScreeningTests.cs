@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J9: APS/CLRP goatry screening attendance.
+    // APS/CLRP goatry screening attendance.
     public class GoatryScreeningTests : DatabaseTest
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J13: the key-press filters and focus colours that the screens hook to their text boxes.
+    // The key-press filters and focus colours that the screens hook to their text boxes.
     public class KeyPressAndFocusTests
     {
         private static bool Blocked(KeyPressEventHandler handler, TextBox box, char key)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J1: log in.
+    // Log in.
     public class LoginTests : DatabaseTest
     {
         [Fact]

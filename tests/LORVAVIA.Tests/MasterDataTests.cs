@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J12: master-data migration and user rights.
+    // Master-data migration and user rights.
     public class MasterDataTests : DatabaseTest
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J2: the location and group pickers.
+    // The location and group pickers.
     public class PickerTests : DatabaseTest
     {
         private void AddLocations()

@@ -29,7 +29,7 @@ namespace LORVAVIA.Tests
         }
     }
 
-    // J14, J15, J16: cascading lists, data sent to and fetched from the portal, and its address.
+    // Cascading lists, data sent to and fetched from the portal, and its address.
     public class PortalTests : IClassFixture<PortalFixture>
     {
         private static string Names(CascadingDropDownNameValue[] list)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J3: register an SRI farmer.
+    // Register an SRI farmer.
     public class SRIRegistrationTests : DatabaseTest
     {
         private static clsSRIRegistration Farmer(string name)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J8: AKM video screening attendance.
+    // AKM video screening attendance.
     public class ScreeningTests : AKMData
     {
         public ScreeningTests()

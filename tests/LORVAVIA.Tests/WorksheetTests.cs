@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LORVAVIA.Tests
 {
-    // J5: the AKM monthly worksheet.
+    // The AKM monthly worksheet.
     public class WorksheetTests : AKMData
     {
         private int SaveDays(string insUpd, string memCode, string day1, string day2)
