@@ -992,7 +992,6 @@ namespace BusinessLogicLayer
                     cmd.Parameters.AddWithValue("@APS_Year", APS_Year);
                     cmd.Parameters.AddWithValue("@APS_MemCode", APS_MemCode);
                     Success = cmd.ExecuteNonQuery();
-                    Conn.Close();
                 }
                 else
                 {
@@ -1040,7 +1039,6 @@ namespace BusinessLogicLayer
                     cmd.Parameters.AddWithValue("@Lasota", Lasota);
                     cmd.Parameters.AddWithValue("@Memna_No", Memna_No);
                     Success = cmd.ExecuteNonQuery();
-                    Conn.Close();
                 }
                 return Success;
             }
